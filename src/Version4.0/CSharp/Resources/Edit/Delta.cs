@@ -1,0 +1,9 @@
+namespace Infragistics.UltraChart.Resources
+{
+	public enum Delta
+	{
+		Equal,
+		Add,
+		Remove
+	}
+}

@@ -1,0 +1,5 @@
+namespace Infragistics.UltraChart.Shared.Events
+{
+	public delegate void BackColorChangedEventHandler(object sender, ChartBackColorChangedEventArgs e);
+
+}

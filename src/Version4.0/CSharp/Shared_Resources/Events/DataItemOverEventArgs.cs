@@ -1,0 +1,4 @@
+namespace Infragistics.UltraChart.Shared.Events
+{
+	public delegate void DataItemOverEventHandler(object sender, ChartDataEventArgs e);
+}

@@ -1,0 +1,9 @@
+namespace Infragistics.UltraChart.Shared.Styles
+{
+	public enum ChartSortType 
+	{
+		None,
+		Ascending,
+		Descending
+	}
+}

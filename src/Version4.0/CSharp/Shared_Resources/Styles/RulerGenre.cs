@@ -1,0 +1,5 @@
+namespace Infragistics.UltraChart.Shared.Styles
+{
+	public enum RulerGenre 
+	{Discrete, Continuous}
+}
