@@ -364,15 +364,15 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			switch (axisNumber)
 			{
 				case AxisNumber.X2_Axis:
-					return labelStyle.HorizontalAlign == DefaultConstants.D_AxisX2LabelStyle.HorizontalAlign ;
+					return labelStyle.HorizontalAlign != DefaultConstants.D_AxisX2LabelStyle.HorizontalAlign ;
 				case AxisNumber.Y_Axis :
-					return labelStyle.HorizontalAlign == DefaultConstants.D_AxisYLabelStyle.HorizontalAlign ;
+					return labelStyle.HorizontalAlign != DefaultConstants.D_AxisYLabelStyle.HorizontalAlign ;
 				case AxisNumber.Y2_Axis     :
-					return labelStyle.HorizontalAlign == DefaultConstants.D_AxisY2LabelStyle.HorizontalAlign ;
+					return labelStyle.HorizontalAlign != DefaultConstants.D_AxisY2LabelStyle.HorizontalAlign ;
 				case AxisNumber.Z_Axis      :
-					return labelStyle.HorizontalAlign == DefaultConstants.D_AxisZLabelStyle.HorizontalAlign ;
+					return labelStyle.HorizontalAlign != DefaultConstants.D_AxisZLabelStyle.HorizontalAlign ;
 				default :
-					return labelStyle.HorizontalAlign == DefaultConstants.D_AxisXLabelStyle.HorizontalAlign ;
+					return labelStyle.HorizontalAlign != DefaultConstants.D_AxisXLabelStyle.HorizontalAlign ;
 			}
 		}
 
@@ -422,15 +422,15 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			switch (axisNumber)
 			{
 				case AxisNumber.X2_Axis:
-					return labelStyle.VerticalAlign == DefaultConstants.D_AxisX2LabelStyle.VerticalAlign;
+					return labelStyle.VerticalAlign != DefaultConstants.D_AxisX2LabelStyle.VerticalAlign;
 				case AxisNumber.Y_Axis:
-					return labelStyle.VerticalAlign == DefaultConstants.D_AxisYLabelStyle.VerticalAlign;
+					return labelStyle.VerticalAlign != DefaultConstants.D_AxisYLabelStyle.VerticalAlign;
 				case AxisNumber.Y2_Axis:
-					return labelStyle.VerticalAlign == DefaultConstants.D_AxisY2LabelStyle.VerticalAlign;
+					return labelStyle.VerticalAlign != DefaultConstants.D_AxisY2LabelStyle.VerticalAlign;
 				case AxisNumber.Z_Axis:
-					return labelStyle.VerticalAlign == DefaultConstants.D_AxisZLabelStyle.VerticalAlign;
+					return labelStyle.VerticalAlign != DefaultConstants.D_AxisZLabelStyle.VerticalAlign;
 				default:
-					return labelStyle.VerticalAlign == DefaultConstants.D_AxisXLabelStyle.VerticalAlign;
+					return labelStyle.VerticalAlign != DefaultConstants.D_AxisXLabelStyle.VerticalAlign;
 			}
 		}
 
@@ -507,15 +507,15 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			switch (axisNumber)
 			{
 				case AxisNumber.X2_Axis:
-					return labelStyle.Orientation == DefaultConstants.D_AxisX2LabelStyle.Orientation ;
+					return labelStyle.Orientation != DefaultConstants.D_AxisX2LabelStyle.Orientation ;
 				case AxisNumber.Y_Axis  :
-					return labelStyle.Orientation == DefaultConstants.D_AxisYLabelStyle.Orientation ;
+					return labelStyle.Orientation != DefaultConstants.D_AxisYLabelStyle.Orientation ;
 				case AxisNumber.Y2_Axis     :
-					return labelStyle.Orientation == DefaultConstants.D_AxisY2LabelStyle.Orientation ;
+					return labelStyle.Orientation != DefaultConstants.D_AxisY2LabelStyle.Orientation ;
 				case AxisNumber.Z_Axis      :
-					return labelStyle.Orientation == DefaultConstants.D_AxisZLabelStyle.Orientation ;
+					return labelStyle.Orientation != DefaultConstants.D_AxisZLabelStyle.Orientation ;
 				default :
-					return labelStyle.Orientation == DefaultConstants.D_AxisXLabelStyle.Orientation ;
+					return labelStyle.Orientation != DefaultConstants.D_AxisXLabelStyle.Orientation ;
 			}
 		}
 

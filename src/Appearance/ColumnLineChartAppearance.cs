@@ -2,8 +2,6 @@ using System.ComponentModel;
 using System.Web.UI;
 
 using Infragistics.UltraChart.Data;
-using Infragistics.UltraChart.Graphics3D;
-using Infragistics.UltraChart.Graphics2D;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Shared;

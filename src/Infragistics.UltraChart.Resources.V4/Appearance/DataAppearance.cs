@@ -288,6 +288,10 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				 UpdateAll(true,true);
 				}
 		}
+		protected bool ShouldSerializeUseMinMax()
+		{
+			return this.useMinMax != false;
+		}
 		/// <summary>
 		/// Resets the UseMinMax to false
 		/// </summary>

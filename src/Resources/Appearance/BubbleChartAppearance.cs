@@ -6,7 +6,6 @@ using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
 
 using Infragistics.UltraChart.Shared.Styles;
-using Infragistics.UltraChart.Shared.Serializers;
 
 namespace Infragistics.UltraChart.Resources.Appearance
 {

@@ -5,8 +5,6 @@ using System.Text;
 using System.Web.UI;
 
 using Infragistics.UltraChart.Data;
-using Infragistics.UltraChart.Graphics2D;
-using Infragistics.UltraChart.Graphics3D;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Resources.Appearance;

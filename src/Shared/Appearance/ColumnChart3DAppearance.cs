@@ -1,5 +1,3 @@
-using Infragistics.UltraChart.Graphics2D;
-using Infragistics.UltraChart.Graphics3D;
 using Infragistics.UltraChart.Data;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Resources.Appearance;

@@ -11,7 +11,6 @@ using System.Xml.Serialization;
 using Infragistics.UltraChart.Shared;  
 using Infragistics.UltraChart.Shared.Events ;  
 using Infragistics.UltraChart.Data;
-using Infragistics.UltraChart.Data.Series;
 using Infragistics.UltraChart.Shared.Styles ;
 
 namespace Infragistics.UltraChart.Resources.Appearance

@@ -4,7 +4,6 @@ namespace Infragistics.UltraChart.Resources.Appearance
 	using System.Web.UI;
 	using System.Drawing.Design;
 	using Infragistics.UltraChart.Shared.Styles;
-	using Infragistics.UltraChart.Shared.Serializer;
 	using Infragistics.UltraChart.Resources;
 	
 
