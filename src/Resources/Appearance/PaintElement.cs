@@ -68,6 +68,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			fill = fillColor;
 			fill_stop_color = fillStopColor;
 			fill_gradient_style = gradientStyle;
+			updateElementType(gradientStyle);
 		}
 
 		/// <summary>
