@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Windows.Forms;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Shared.Events;
 using Infragistics.UltraChart.Shared.Styles;
@@ -72,6 +73,19 @@ namespace UltraChart.Example
 				item.DataRow, item.DataColumn, chart.ChartType, chart.Data, chart.DrillDown.Depth);
 			chart.DrillDown.DrillBack();
 			Console.WriteLine("Drilled back: {0} of {1}, depth {2}", chart.ChartType, chart.Data, chart.DrillDown.Depth);
+
+			if (Array.IndexOf(args, "--grid") >= 0)
+			{
+				// The chart in a property grid, as a designer shows the real control.
+				Form form = new Form();
+				form.Text = "UltraChart stand-in";
+				form.Size = new Size(520, 720);
+				PropertyGrid grid = new PropertyGrid();
+				grid.Dock = DockStyle.Fill;
+				grid.SelectedObject = chart;
+				form.Controls.Add(grid);
+				Application.Run(form);
+			}
 		}
 	}
 }

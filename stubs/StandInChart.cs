@@ -2,6 +2,7 @@
 // It hands itself to the appearance classes as IChartComponent, as the real control does, holds one
 // appearance of each kind, records each update that reaches it, and draws nothing.
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -48,35 +49,35 @@ namespace UltraChart.StandIn
 			Transform3D = new View3DAppearance(this);
 		}
 
-		public BorderAppearance Border { get; private set; }
-		public LegendAppearance Legend { get; private set; }
-		public TitleAppearance TitleTop { get; private set; }
-		public TitleAppearance TitleLeft { get; private set; }
-		public TitleAppearance TitleRight { get; private set; }
-		public TitleAppearance TitleBottom { get; private set; }
-		public DataAppearance Data { get; private set; }
-		public ColorAppearance ColorModel { get; private set; }
-		public WebTooltipAppearance Tooltips { get; private set; }
-		public DrillDownAppearance DrillDown { get; private set; }
-		public BarChartAppearance BarChart { get; private set; }
-		public BarChart3DAppearance BarChart3D { get; private set; }
-		public ColumnChartAppearance ColumnChart { get; private set; }
-		public ColumnChart3DAppearance ColumnChart3D { get; private set; }
-		public AreaChartAppearance AreaChart { get; private set; }
-		public LineChartAppearance LineChart { get; private set; }
-		public PieChartAppearance PieChart { get; private set; }
-		public DoughnutChartAppearance DoughnutChart { get; private set; }
-		public BubbleChartAppearance BubbleChart { get; private set; }
-		public ScatterChartAppearance ScatterChart { get; private set; }
-		public HeatMapChartAppearance HeatMapChart { get; private set; }
-		public CandleChartAppearance CandleChart { get; private set; }
-		public SplineChartAppearance SplineChart { get; private set; }
-		public SplineAreaChartAppearance SplineAreaChart { get; private set; }
-		public ColumnLineChartAppearance ColumnLineChart { get; private set; }
-		public ScatterLineAppearance ScatterLineChart { get; private set; }
-		public StackAppearance StackChart { get; private set; }
-		public TimeAxisAppearance TimeAxis { get; private set; }
-		public View3DAppearance Transform3D { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] public BorderAppearance Border { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] public LegendAppearance Legend { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] public TitleAppearance TitleTop { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] public TitleAppearance TitleLeft { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] public TitleAppearance TitleRight { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] public TitleAppearance TitleBottom { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_32")] public DataAppearance Data { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] public ColorAppearance ColorModel { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] public WebTooltipAppearance Tooltips { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] public DrillDownAppearance DrillDown { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public BarChartAppearance BarChart { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public BarChart3DAppearance BarChart3D { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public ColumnChartAppearance ColumnChart { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public ColumnChart3DAppearance ColumnChart3D { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public AreaChartAppearance AreaChart { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public LineChartAppearance LineChart { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public PieChartAppearance PieChart { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public DoughnutChartAppearance DoughnutChart { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public BubbleChartAppearance BubbleChart { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public ScatterChartAppearance ScatterChart { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public HeatMapChartAppearance HeatMapChart { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public CandleChartAppearance CandleChart { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public SplineChartAppearance SplineChart { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public SplineAreaChartAppearance SplineAreaChart { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public ColumnLineChartAppearance ColumnLineChart { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public ScatterLineAppearance ScatterLineChart { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public StackAppearance StackChart { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public TimeAxisAppearance TimeAxis { get; private set; }
+		[TypeConverter(typeof(ExpandableObjectConverter))] [LocalizedCategory("SR_1")] public View3DAppearance Transform3D { get; private set; }
 
 		public ChartType ChartType { get; set; }
 

@@ -3,6 +3,9 @@ using Infragistics.UltraChart.Resources.Appearance;
 using UltraChart.StandIn;
 using Xunit;
 
+// Windows Forms controls belong to one thread: the tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace UltraChart.Tests
 {
 	public class ChartTypeTests
