@@ -21,7 +21,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		public static readonly Color D_TitleFontColor = Color.Black;
 		public static readonly Color D_TextColor = Color.Black;
 		public const bool D_TextWrapText = false;
-		public const StringAlignment D_TextHorizontalAlign = StringAlignment.Near;
+		public const StringAlignment D_TextHorizontalAlign = StringAlignment.Center;
 		public const StringAlignment D_TextVerticalAlign = StringAlignment.Center;
 		public const bool D_TextFontSizeBestFit = false;
 		#endregion
@@ -33,20 +33,11 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		public const string D_AxisLabelFormatSeries = "{SeriesLabel}";
 		public const AxisSeriesLabelFormat D_AxisLabelSeriesFormat = AxisSeriesLabelFormat.SeriesLabel;
 		public const bool D_AxisLabelVisible = true;
-		public static readonly LabelStyle D_AxisXLabelStyle = AxisLabelStyle(StringAlignment.Center, StringAlignment.Near);
-		public static readonly LabelStyle D_AxisX2LabelStyle = AxisLabelStyle(StringAlignment.Center, StringAlignment.Far);
-		public static readonly LabelStyle D_AxisYLabelStyle = AxisLabelStyle(StringAlignment.Far, StringAlignment.Center);
-		public static readonly LabelStyle D_AxisY2LabelStyle = AxisLabelStyle(StringAlignment.Near, StringAlignment.Center);
-		public static readonly LabelStyle D_AxisZLabelStyle = AxisLabelStyle(StringAlignment.Near, StringAlignment.Near);
-
-		private static LabelStyle AxisLabelStyle(StringAlignment horizontal, StringAlignment vertical)
-		{
-			LabelStyle style = new LabelStyle();
-			style.HorizontalAlign = horizontal;
-			style.VerticalAlign = vertical;
-			style.Orientation = TextOrientation.Horizontal;
-			return style;
-		}
+		public static readonly LabelStyle D_AxisXLabelStyle = new LabelStyle();
+		public static readonly LabelStyle D_AxisX2LabelStyle = new LabelStyle();
+		public static readonly LabelStyle D_AxisYLabelStyle = new LabelStyle();
+		public static readonly LabelStyle D_AxisY2LabelStyle = new LabelStyle();
+		public static readonly LabelStyle D_AxisZLabelStyle = new LabelStyle();
 
 		public const bool D_AxisMajorGridLineVisible = true;
 		public const bool D_AxisMinorGridLineVisible = false;

@@ -260,8 +260,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			}
 			set 
 			{
-				this.updateElementType(value) ;
 				this.hatch = value;
+				this.updateElementType(value) ;
 				this.UpdateParentProperty();
 			}
 		}
@@ -458,8 +458,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			}
 			set 
 			{
-				updateElementType(value) ;
 				this.fill_gradient_style = value;
+				updateElementType(value) ;
 				this.UpdateParentProperty();
 			}
 		}
@@ -494,6 +494,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			}
 			set 
 			{
+				this.fill_image = value;
 				if(value != null)
 				{
 					this.elementType = PaintElementType.Image ;
@@ -502,7 +503,6 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				{
 					this.inferElementType();
 				}
-				this.fill_image = value;
 				this.UpdateParentProperty();
 			}
 		}
@@ -811,7 +811,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 					default:
 						break;
 				}
-				return b;
+				return b ?? new SolidBrush(ele.Fill);
 			}
 			else
 				return new SolidBrush(ele.Fill);
