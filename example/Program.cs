@@ -26,7 +26,17 @@ namespace UltraChart.Example
 			chart.PieChart.BreakSlice(2, true);
 			chart.SplineChart.SplineTension = 0.4f;
 			chart.ColumnLineChart.Line = null;
+			chart.BubbleChart.BubbleShape = BubbleShape.Square;
+			chart.CandleChart.WickColor = Color.DimGray;
+			chart.HeatMapChart.RenderQuality = HeatMapRenderQuality.HighQuality;
+			chart.StackChart.StackStyle = StackStyle.Complete;
+			chart.Transform3D.XRotation = 45f;
+			chart.ScatterChart.Icon = SymbolIcon.Diamond;
+			chart.LineChart.ResetThickness();
 			Try(() => chart.DoughnutChart.InnerRadius = 90);
+			Console.WriteLine("Changed from their defaults: bubble {0}, candle {1}, heat map {2}, stack {3}, 3-D view {4}, scatter {5}, line {6}",
+				chart.BubbleChart.ShouldSerialize(), chart.CandleChart.ShouldSerialize(), chart.HeatMapChart.ShouldSerialize(),
+				chart.StackChart.ShouldSerialize(), chart.Transform3D.ShouldSerialize(), chart.ScatterChart.ShouldSerialize(), chart.LineChart.ShouldSerialize());
 			Console.WriteLine("Column line chart: column series spacing {0}, new line thickness {1}; broken pie slices: {2}",
 				chart.ColumnLineChart.Column.SeriesSpacing, chart.ColumnLineChart.Line.Thickness, chart.PieChart.GetOnlyExplicitlyBrokenSlices().Count);
 
