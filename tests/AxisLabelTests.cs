@@ -73,6 +73,7 @@ namespace UltraChart.Tests
 			Assert.Equal(AxisItemLabelFormat.DataValue, source.GetItemFormats(ChartType.ScatterChart, AxisNumber.Y_Axis));
 			Assert.Equal(AxisItemLabelFormat.None, source.GetItemFormats(ChartType.PieChart, AxisNumber.X_Axis));
 			Assert.Equal(AxisItemLabelFormat.None, source.GetItemFormats(ChartType.ColumnChart3D, AxisNumber.Z_Axis));
+			Assert.Equal(AxisItemLabelFormat.None, source.GetItemFormats(ChartType.ColumnChart3D, AxisNumber.Z2_Axis));
 			Assert.Equal(DefaultConstants.D_AxisLabelFormatData, source[ChartType.ColumnChart, AxisNumber.Y_Axis]);
 			Assert.Equal("", ChartAxisFormatSource.FormatStringFrom(AxisItemLabelFormat.Custom));
 		}

@@ -72,10 +72,12 @@ namespace UltraChart.Tests
 			Check(chart.ColumnChart, a => a.ColumnSpacing = 9, a => a.ResetColumnSpacing(), a => a.ShouldSerialize());
 			Check(chart.ColumnChart3D, a => a.NullHandling = NullHandling.DontPlot, a => a.ResetNullHandling(), a => a.ShouldSerialize());
 			Check(chart.PieChart, a => a.BreakAllSlices = true, a => a.ResetBreakAllSlices(), a => a.ShouldSerialize());
+			Check(chart.PieChart, a => a.RadiusFactor = 80, a => a.ResetRadiusFactor(), a => a.ShouldSerialize());
 			Check(chart.DoughnutChart, a => a.InnerRadius = 30, a => a.ResetInnerRadius(), a => Designer.Serializes(a, "InnerRadius"));
 			Check(chart.BubbleChart, a => a.BubbleShape = BubbleShape.Square, a => a.ResetBubbleShape(), a => a.ShouldSerialize());
 			Check(chart.CandleChart, a => a.WickColor = Color.Red, a => a.ResetWickColor(), a => a.ShouldSerialize());
 			Check(chart.HeatMapChart, a => a.RenderQuality = HeatMapRenderQuality.SuperQuality, a => a.ResetRenderQuality(), a => a.ShouldSerialize());
+			Check(chart.HeatMapChart, a => a.NullHandling = NullHandling.DontPlot, a => a.ResetNullHandling(), a => a.ShouldSerialize());
 			Check(chart.StackChart, a => a.StackStyle = StackStyle.Complete, a => a.ResetStackStyle(), a => a.ShouldSerialize());
 			Check(chart.SplineChart, a => a.SplineTension = 0.1f, a => a.ResetSplineTension(), a => a.ShouldSerialize());
 			Check(chart.SplineAreaChart, a => a.SplineTension = 0.1f, a => a.ResetSplineTension(), a => a.ShouldSerialize());

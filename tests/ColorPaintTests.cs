@@ -25,15 +25,19 @@ namespace UltraChart.Tests
 			Assert.True(colors.ShouldSerialize());
 			Assert.Equal("LinearRandom", new ColorAppearance().ToString());
 			Assert.False(new ColorAppearance().ShouldSerialize());
+			ColorAppearance skinned = new ColorAppearance();
+			skinned.Skin.ApplyRowWise = !skinned.Skin.ApplyRowWise;
+			Assert.True(skinned.ShouldSerialize());
 		}
 
 		[Fact]
 		public void NamedWebColoursOfACustomPaletteBecomeRgb()
 		{
 			ColorAppearance colors = new ColorAppearance();
-			colors.CustomPalette = new[] { Color.FromName("#FF8000"), Color.Navy };
+			colors.CustomPalette = new[] { Color.FromName("#FF8000"), Color.Navy, Color.FromArgb(1, 2, 3) };
 			Assert.Equal(Color.FromArgb(255, 128, 0).ToArgb(), colors.CustomPalette[0].ToArgb());
 			Assert.Equal(Color.Navy, colors.CustomPalette[1]);
+			Assert.Equal(Color.FromArgb(1, 2, 3), colors.CustomPalette[2]);
 			colors.CustomPalette = null;
 			Assert.Null(colors.CustomPalette);
 		}
@@ -58,6 +62,9 @@ namespace UltraChart.Tests
 			pe.Hatch = FillHatchStyle.None;
 			Assert.Equal(PaintElementType.SolidFill, pe.ElementType);
 			Assert.Equal(PaintElementType.Gradient, new PaintElement(Color.Red, Color.Blue, GradientStyle.Vertical).ElementType);
+			PaintElement stopOpacity = new PaintElement();
+			stopOpacity.FillStopOpacity = 100;
+			Assert.True(stopOpacity.ShouldSerialize());
 		}
 
 		[Fact]

@@ -76,7 +76,10 @@ namespace UltraChart.Tests
 		{
 			StandInChart chart = new StandInChart();
 			DataTable sales = Sales();
+			chart.Data.IncludeColumn("Q1", false);
+			chart.Data.IncludeColumn(sales.Columns["Q2"], true);
 			chart.Data.DataSource = sales;
+			chart.Data.IncludeColumn(0, false);
 			chart.Data.IncludeColumn(0, false);
 			chart.Data.IncludeColumn("Q1", false);
 			chart.Data.IncludeColumn(sales.Columns["Q2"], false);

@@ -33,6 +33,8 @@ namespace UltraChart.Tests
 			chart.TitleLeft.ResetText();
 			chart.TitleLeft.ResetVisible();
 			Assert.False(chart.TitleLeft.ShouldSerialize());
+			chart.TitleLeft.FontColor = Color.Red;
+			Assert.True(chart.TitleLeft.ShouldSerialize());
 			Assert.Throws<ArgumentOutOfRangeException>(() => chart.TitleTop.Extent = DefaultConstants.D_TitleExtentMax + 1);
 		}
 
@@ -59,6 +61,8 @@ namespace UltraChart.Tests
 			chart.Legend.ResetVisible();
 			chart.Legend.Margins.Left = DefaultConstants.D_LegendMargins.Left;
 			Assert.False(chart.Legend.ShouldSerialize());
+			chart.Legend.DataAssociation = ChartTypeData.LineData;
+			Assert.True(chart.Legend.ShouldSerialize());
 		}
 
 		[Fact]
@@ -98,6 +102,11 @@ namespace UltraChart.Tests
 			chart.Border.ResetThickness();
 			chart.Border.ResetDrawStyle();
 			Assert.False(chart.Border.ShouldSerialize());
+			chart.Border.CornerRadius = DefaultConstants.D_CornerRadius + 4;
+			Assert.True(chart.Border.ShouldSerialize());
+			chart.Border.ResetCornerRadius();
+			chart.Border.Raised = !DefaultConstants.D_BorderRaised;
+			Assert.True(chart.Border.ShouldSerialize());
 			Assert.Equal("(3-D View)", chart.Transform3D.ToString());
 		}
 

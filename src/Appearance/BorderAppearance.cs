@@ -158,7 +158,9 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		{
 			return (ShouldSerializeColor()||
 				ShouldSerializeDrawStyle()||
-				ShouldSerializeThickness());
+				ShouldSerializeThickness()||
+				ShouldSerializeCornerRadius()||
+				ShouldSerializeRaised());
 						
 		}
 		#endregion ShouldSerialize

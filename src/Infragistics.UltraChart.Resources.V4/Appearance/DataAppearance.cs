@@ -349,7 +349,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// <param name="include">True to include the column, false to exclude it.</param>
 		public void IncludeColumn(DataColumn dataColumn, bool include)
 		{
-			if (dataColumn == null)
+			if (dataColumn == null || dataTable == null)
 				return;
 
 			int i;
@@ -383,7 +383,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		public void IncludeColumn(string dataColumnName, bool include)
 		{
 
-			if (dataColumnName == null)
+			if (dataColumnName == null || dataTable == null)
 				return;
 
 			int i;
@@ -419,7 +419,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			if (!include)
 				excludedColumns.Add(columnNum);
 			else {
-				if (excludedColumns.Contains(columnNum))
+				while (excludedColumns.Contains(columnNum))
 					excludedColumns.Remove(columnNum);
 			}
 			SetDirty(true);			

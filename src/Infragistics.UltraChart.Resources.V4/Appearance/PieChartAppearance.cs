@@ -480,6 +480,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 					this.ShouldSerializeColumnIndex() ||
 					this.ShouldSerializeLabels() ||
 					this.ShouldSerializeOthersCategoryPercent() ||
+					this.ShouldSerializeRadiusFactor() ||
 					this.ShouldSerializePieThickness() ||
 					this.ShouldSerializeStartAngle() || 
 					this.ShouldSerializeChartText();

@@ -664,6 +664,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				|| ShouldSerializeFillGradientStyle()
 				|| ShouldSerializeFillOpacity()
 				|| ShouldSerializeFillStopColor()
+				|| ShouldSerializeFillStopOpacity()
 				|| ShouldSerializeStrokeWidth()
 				|| ShouldSerializeStrokeOpacity()
 				|| ShouldSerializeStroke()

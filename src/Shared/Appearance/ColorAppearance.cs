@@ -381,7 +381,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				|| this.ShouldSerializeColorEnd() 
 				|| this.ShouldSerializeCustomPalette() 
 				|| this.ShouldSerializeModelStyle() 
-				|| this.ShouldSerializeGrayscale();
+				|| this.ShouldSerializeGrayscale()
+				|| this.ShouldSerializeSkin();
 		}
 		#endregion
 		#region ConvertPaletteFromNameToRGBForWeb Method
@@ -389,7 +390,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		{
 			for (int index = 0; index < palette.Length; index++)
 			{
-				if(palette[index].Name != null && !palette[index].IsKnownColor)
+				if(palette[index].IsNamedColor && !palette[index].IsKnownColor)
 				{
 					ref Color color = ref palette[index];
 					color = ColorTranslator.FromHtml(palette[index].Name.ToString());

@@ -688,6 +688,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		{
 			return	ShouldSerializeExtent( )				||
 					ShouldSerializeFont( )					||
+					ShouldSerializeFontColor( )				||
 					ShouldSerializeFontSizeBestFit( )		||
 					ShouldSerializeHorizontalAlign( )		||
 					ShouldSerializeLocation( )				||

@@ -137,6 +137,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		public bool ShouldSerialize()
 		{
 			return ShouldSerializeRenderQuality( )
+				|| ShouldSerializeNullHandling( )
 				|| ShouldSerializeChartText();
 		}
 

@@ -561,7 +561,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				|| ShouldSerializeLocation()
 				|| ShouldSerializeMargins()
 				|| ShouldSerializeSpanPercentage()
-				|| ShouldSerializeVisible();
+				|| ShouldSerializeVisible()
+				|| ShouldSerializeDataAssociation();
 		}
 
 		#region DataAssociation

@@ -7,6 +7,6 @@ namespace Infragistics.UltraChart.Shared.Styles
 		Z_Axis,
 		X2_Axis,
 		Y2_Axis,
-        Z2_Axis = 4
+        Z2_Axis
     }
 }
