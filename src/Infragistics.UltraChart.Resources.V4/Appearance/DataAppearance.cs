@@ -416,10 +416,11 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		public void IncludeColumn(int columnNum, bool include)
 		{
 
-			if (!include)
-				excludedColumns.Add(columnNum);
-			else {
-				while (excludedColumns.Contains(columnNum))
+			if (!include) {
+				if (!excludedColumns.Contains(columnNum))
+					excludedColumns.Add(columnNum);
+			} else {
+				if (excludedColumns.Contains(columnNum))
 					excludedColumns.Remove(columnNum);
 			}
 			SetDirty(true);			
