@@ -26,18 +26,4 @@ namespace Infragistics.UltraChart.Shared.Events
 		/// </summary>
 		public int DataColumn { get { return dataColumn; } }
 	}
-
-	/// <summary>
-	/// Sent when the chart's background colour changes.
-	/// </summary>
-	public class ChartBackColorChangedEventArgs : EventArgs
-	{
-	}
-
-	/// <summary>
-	/// Sent when the chart's background image changes.
-	/// </summary>
-	public class ChartBackgroundImageChangedEventArgs : EventArgs
-	{
-	}
 }

@@ -1,5 +1,0 @@
-namespace Infragistics.UltraChart.Shared.Events
-{
-	public delegate void BackColorChangedEventHandler(object sender, ChartBackColorChangedEventArgs e);
-
-}
