@@ -657,11 +657,10 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				}
 
 
-				char[] separator = new char[]{'.'};
-				string[] splital = (value ?? string.Empty).Split(separator);
-				dataMember = splital.GetValue(0).ToString();
-				if (splital.Length > 1 && (string)splital.GetValue(1) != null && (string)splital.GetValue(1)!=string.Empty && (string)splital.GetValue(1)!="")
-					relationName = splital.GetValue(1).ToString();
+				string[] memberParts = (value ?? string.Empty).Split('.');
+				dataMember = memberParts[0];
+				if (memberParts.Length > 1 && memberParts[1] != string.Empty)
+					relationName = memberParts[1];
 	
 				SetDirty(true);
 				AutoBind();

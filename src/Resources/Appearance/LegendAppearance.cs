@@ -36,7 +36,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 
 		private MarginsAppearance marginsAppearance;
 		private LegendLocation location = LegendLocation.Right;
-		private Font fontStyle = DefaultConstants.D_LegendTextFont;
+		private Font font = DefaultConstants.D_LegendTextFont;
 		private Color fontColor = DefaultConstants.D_LegendTextColor;
 		private ChartTypeData chartTypeData = ChartTypeData.DefaultData;
 		private int widthOrHeightPercentage = DefaultConstants.D_LegendSpanPercent;
@@ -187,11 +187,11 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		{
 			get
 			{
-				return this.fontStyle;
+				return this.font;
 			}
 			set
 			{
-				this.fontStyle = value;
+				this.font = value;
 				this.UpdateAll(false, true);
 			}
 		}
