@@ -657,10 +657,10 @@ namespace Infragistics.UltraChart.Resources.Appearance
 
 		public virtual object Clone()
 		{
-			object obj =  this.MemberwiseClone();
-			(obj as AxisLabelAppearance).labelStyle = labelStyle.Copy();
-			(obj as AxisLabelAppearance).labelStyle.Font = (labelStyle.Font.Clone() as Font);
-			return obj;
+			AxisLabelAppearance clone = (AxisLabelAppearance)this.MemberwiseClone();
+			clone.labelStyle = labelStyle.Copy();
+			clone.labelStyle.Font = (Font)labelStyle.Font.Clone();
+			return clone;
 		}
 
 		#endregion

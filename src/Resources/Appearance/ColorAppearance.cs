@@ -135,7 +135,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// </summary>
 		protected bool ShouldSerializeModelStyle()
 		{
-			return !(this.colorModel == DefaultConstants.D_ColorModel);
+			return this.colorModel != DefaultConstants.D_ColorModel;
 		}
 		#endregion
 		#region Scaling Property
@@ -168,7 +168,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// </summary>
 		protected bool ShouldSerializeScaling()
 		{
-			return !(this.colorScaling == DefaultConstants.D_ColorScaling);
+			return this.colorScaling != DefaultConstants.D_ColorScaling;
 		}
 
 		#endregion
@@ -202,7 +202,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// </summary>
 		protected bool ShouldSerializeColorBegin()
 		{
-			return !(this.colorStart == DefaultConstants.D_ColorStart);
+			return this.colorStart != DefaultConstants.D_ColorStart;
 		}
 		#endregion
 		#region ColorEnd Property
@@ -235,7 +235,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// </summary>
 		protected bool ShouldSerializeColorEnd()
 		{
-			return !(this.colorEnd == DefaultConstants.D_ColorEnd);
+			return this.colorEnd != DefaultConstants.D_ColorEnd;
 		}
 		#endregion
 		#region Gray scale Property
@@ -270,7 +270,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// </summary>
 		protected bool ShouldSerializeGrayscale()
 		{
-			return !(this.grayscale == DefaultConstants.D_ColorGrayscale);
+			return this.grayscale != DefaultConstants.D_ColorGrayscale;
 		}
 		#endregion
 
@@ -305,7 +305,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// </summary>
 		protected bool ShouldSerializeAlphaLevel()
 		{
-			return !(this.alpha == DefaultConstants.D_ColorAlpha);
+			return this.alpha != DefaultConstants.D_ColorAlpha;
 		}
 		#endregion
 		#region Custom Palette Property
@@ -392,8 +392,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			{
 				if(palette[index].IsNamedColor && !palette[index].IsKnownColor)
 				{
-					ref Color color = ref palette[index];
-					color = ColorTranslator.FromHtml(palette[index].Name.ToString());
+					palette[index] = ColorTranslator.FromHtml(palette[index].Name);
 				}
 			}
 		}

@@ -70,7 +70,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// </summary>
 		protected bool ShouldSerializeColumnSpacing()
 		{
-			return !(this.column_spacing == DefaultConstants.D_BarColumnInterSpacing);
+			return this.column_spacing != DefaultConstants.D_BarColumnInterSpacing;
 		}
 
 		/// <summary>
@@ -114,7 +114,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// </summary>
 		protected bool ShouldSerializeNullHandling()
 		{
-			return !(this.nullHandling == DefaultConstants.D_NullHandler);
+			return this.nullHandling != DefaultConstants.D_NullHandler;
 		}
 		
 		/// <summary>
@@ -205,7 +205,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		protected bool ShouldSerializeNullHandling()
 		{
-			return !(this.nullHandling == DefaultConstants.D_NullHandler);
+			return this.nullHandling != DefaultConstants.D_NullHandler;
 		}
 		
 		/// <summary>
@@ -256,9 +256,9 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			if (this.component != null
 				&& this.component.ChartType == ChartType.ColumnLineChart)
 			{
-				return !(this.series_spacing == 0);
+				return this.series_spacing != 0;
 			}
-			return !(this.series_spacing == DefaultConstants.D_BarColumnSeriesSpacing);
+			return this.series_spacing != DefaultConstants.D_BarColumnSeriesSpacing;
 		}
 
 		/// <summary>

@@ -71,15 +71,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		private void doDrilling(object sender, ChartDataEventArgs e) 
 		{	
 			// traverse back up the ancestor list.
-			String caption = String.Empty;
-			if (sender != null)
-			{
-				try
-				{
-					caption = (sender as String) ?? String.Empty;
-				}
-				catch(InvalidCastException) { }
-			}
+			String caption = (sender as String) ?? String.Empty;
 			if (caption.Equals("Drill.Prev"))
 			{
 				DrillBack();

@@ -44,13 +44,13 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			{
 				visible = DefaultConstants.D_AxisMajorGridLineVisible;
 				color = DefaultConstants.D_AxisMajorGridLineColor;
-				lineStyle = (LineDrawStyle)DefaultConstants.D_AxisMajorGridLineStyle.DrawStyle;				
+				lineStyle = DefaultConstants.D_AxisMajorGridLineStyle.DrawStyle;				
 			}
 			else
 			{
 				visible = DefaultConstants.D_AxisMinorGridLineVisible;
 				color = DefaultConstants.D_AxisMinorGridLineColor;
-				lineStyle = (LineDrawStyle)DefaultConstants.D_AxisMinorGridLineStyle.DrawStyle;
+				lineStyle = DefaultConstants.D_AxisMinorGridLineStyle.DrawStyle;
 			}
 
 			// Added alpha level property.
@@ -324,8 +324,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// </summary>
 		public override string ToString()
 		{
-			string temp = "(Gridlines " + (visible ? "" : "Not ") + "Visible)";				
-			return temp;
+			return "(Gridlines " + (visible ? "" : "Not ") + "Visible)";
 		}
 	}
 }

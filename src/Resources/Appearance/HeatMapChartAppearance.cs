@@ -107,7 +107,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		{
 			get
 			{
-				return (ChartTextCollection)chartTextAppearance;
+				return chartTextAppearance;
 			}
 		}
 

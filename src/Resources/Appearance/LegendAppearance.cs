@@ -508,9 +508,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// </summary>
 		public override string ToString()
 		{
-			string temp = "";
-			temp += this.Visible ? this.Location.ToString() : SR.GetString("SR_18");
-			return temp;
+			return this.Visible ? this.Location.ToString() : SR.GetString("SR_18");
 		}
 
 		#region FormatString

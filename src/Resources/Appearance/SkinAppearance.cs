@@ -53,8 +53,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		protected bool ShouldSerializeApplyRowWise()
 		{
-			bool Default = true;
-			return (!(_ApplyRowWise == Default));
+			return !_ApplyRowWise;
 		}
 
 		/// <summary>
@@ -89,7 +88,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
                 protected bool ShouldSerializePaintElement()
 		{
-			return (!(_PaintElement == null));
+			return _PaintElement != null;
 		}
 
 		/// <summary>

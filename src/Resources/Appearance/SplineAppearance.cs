@@ -69,7 +69,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		protected bool ShouldSerializeThickness()
 		{
-			return !(this.lineThickness == DefaultConstants.D_LineChartLineThickness);
+			return this.lineThickness != DefaultConstants.D_LineChartLineThickness;
 		}
 
 		/// <summary>
