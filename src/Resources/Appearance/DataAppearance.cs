@@ -22,7 +22,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		
 
 		private bool useRowLabelsColumn = false;
-		private int rowLabelsColumn = -1;
+		private int rowLabelsColumn = DefaultConstants.D_DataRowLabelsColumn;
 		private bool swapRowsAndColumns = false;
 		private string[] rowLabels = null;
 		private string[] columnLabels = null;
@@ -547,7 +547,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			if (data == null)
 				return;			
 
-			if (rowLabelsColumn != -1) {
+			if (rowLabelsColumn != DefaultConstants.D_DataRowLabelsColumn) {
 				data.SetUseRowLabels(useRowLabelsColumn);
 				data.SetRowLabelsColumn(rowLabelsColumn);
 			}

@@ -170,13 +170,13 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				this.elementType = PaintElementType.Image ;
 				return ;
 			}
-			if(this.fill_gradient_style != 0 
+			if(this.fill_gradient_style != GradientStyle.Default 
 				&& this.fill_gradient_style != GradientStyle.None )
 			{
 				this.elementType = PaintElementType.Gradient ;
 				return ;
 			}
-			if(this.hatch != 0
+			if(this.hatch != FillHatchStyle.Default
 				&& this.hatch != FillHatchStyle.None)
 			{
 				this.elementType = PaintElementType.Hatch ;
@@ -192,7 +192,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		private void updateElementType(FillHatchStyle newHatch)
 		{
 			if(newHatch != FillHatchStyle.None
-				&& newHatch != 0)
+				&& newHatch != FillHatchStyle.Default)
 			{
 				this.elementType = PaintElementType.Hatch ;
 				return ;
@@ -202,7 +202,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		private void updateElementType(GradientStyle newGrad )
 		{
 			if(newGrad != GradientStyle.None
-				&& newGrad != 0)
+				&& newGrad != GradientStyle.Default)
 			{
 				this.elementType = PaintElementType.Gradient ;
 				return ;

@@ -142,12 +142,12 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		protected bool ShouldSerializeRadiusFactor()
 		{
-			return this.RadiusFactor != 90;
+			return this.RadiusFactor != DefaultConstants.PieRadiusFactor;
 		}
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetRadiusFactor()
 		{
-			this.RadiusFactor = 90;
+			this.RadiusFactor = DefaultConstants.PieRadiusFactor;
 		}
 
 
