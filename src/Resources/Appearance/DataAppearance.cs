@@ -12,7 +12,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 	/// <summary>
 	/// Summary description for DataAppearance.
 	/// </summary>	
-	public partial class DataAppearance: ChartAppearance
+	public class DataAppearance: ChartAppearance
 	{
 		private object dataSource = null;
 		private DataTable dataTable = null;

@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using Infragistics.UltraChart.Shared.Styles;
-using Infragistics_LocalizedDescriptionAttribute = Infragistics.UltraChart.Resources.LocalizedDescriptionAttribute;
 using Infragistics.UltraChart.Resources.Editor;
 
 
