@@ -106,9 +106,9 @@ namespace Infragistics.UltraChart.Resources.Appearance
 
 			// detach from previously bound constituents
 			cm = bindingManager as CurrencyManager;
-			if (cm != null && ((CurrencyManager)bindingManager).List is IBindingList)
+			if (cm != null && cm.List is IBindingList)
 			{
-				IBindingList bl = ((CurrencyManager)bindingManager).List as IBindingList;
+				IBindingList bl = cm.List as IBindingList;
 				if (bl != null)
 					bl.ListChanged -= new ListChangedEventHandler(BindingListChanged);
 			}
@@ -119,18 +119,18 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				bindingManager = null;
 
 			cm = bindingManager as CurrencyManager;
-			if (cm != null && ((CurrencyManager)bindingManager).List is IBindingList)
+			if (cm != null && cm.List is IBindingList)
 			{
-				IBindingList bl = ((CurrencyManager)bindingManager).List as IBindingList;
+				IBindingList bl = cm.List as IBindingList;
 				if (bl != null)
 					bl.ListChanged += new ListChangedEventHandler(BindingListChanged);
 			}
 
 			if (cm != null)
 			{
-				((CurrencyManager)bindingManager).CurrentChanged += new EventHandler(this.CurrentChanged);
-				((CurrencyManager)bindingManager).ItemChanged += new ItemChangedEventHandler(this.ItemChanged);
-				((CurrencyManager)bindingManager).PositionChanged += new EventHandler(this.PositionChanged);
+				cm.CurrentChanged += new EventHandler(this.CurrentChanged);
+				cm.ItemChanged += new ItemChangedEventHandler(this.ItemChanged);
+				cm.PositionChanged += new EventHandler(this.PositionChanged);
 			}
 		}
 
