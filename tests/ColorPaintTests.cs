@@ -65,6 +65,8 @@ namespace UltraChart.Tests
 			PaintElement stopOpacity = new PaintElement();
 			stopOpacity.FillStopOpacity = 100;
 			Assert.True(stopOpacity.ShouldSerialize());
+			stopOpacity.ResetAll();
+			Assert.False(stopOpacity.ShouldSerialize());
 		}
 
 		[Fact]

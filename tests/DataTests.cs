@@ -43,6 +43,13 @@ namespace UltraChart.Tests
 			int resizes = chart.ResizeCount;
 			sales.Rows.Add("West", 5.0, 6.0);
 			Assert.True(chart.ResizeCount > resizes);
+			resizes = chart.ResizeCount;
+			chart.Data.cm.Position = 1;
+			int once = chart.ResizeCount - resizes;
+			chart.Data.DataSource = sales;
+			resizes = chart.ResizeCount;
+			chart.Data.cm.Position = 0;
+			Assert.Equal(once, chart.ResizeCount - resizes);
 			Assert.Equal("Sales", chart.Data.ToString());
 		}
 

@@ -76,6 +76,8 @@ namespace UltraChart.Tests
 			Assert.True(chart.Tooltips.ShouldSerialize());
 			chart.Tooltips.ResetFont();
 			Assert.False(chart.Tooltips.ShouldSerialize());
+			chart.Tooltips.Font.Names = new string[0];
+			Assert.False(chart.Tooltips.ShouldSerialize());
 		}
 	}
 

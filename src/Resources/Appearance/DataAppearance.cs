@@ -112,6 +112,12 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				if (bl != null)
 					bl.ListChanged -= new ListChangedEventHandler(BindingListChanged);
 			}
+			if (cm != null)
+			{
+				cm.CurrentChanged -= new EventHandler(this.CurrentChanged);
+				cm.ItemChanged -= new ItemChangedEventHandler(this.ItemChanged);
+				cm.PositionChanged -= new EventHandler(this.PositionChanged);
+			}
 
 			if (DataSource != null && ((UserControl)component).BindingContext != null)
 				bindingManager = ((UserControl)component).BindingContext[DataSource, DataMember];
@@ -242,7 +248,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// </summary>
 		public void ResetMaxValue()
 		{
-			this.maxValue = double.MaxValue;
+			this.MaxValue = double.MaxValue;
 		}
 
 		/// <summary>
@@ -270,7 +276,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// </summary>
 		public void ResetMinValue()
 		{
-			this.minValue = double.MinValue;
+			this.MinValue = double.MinValue;
 		}
 
 		/// <summary>

@@ -683,6 +683,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			this.ResetFillGradientStyle();
 			this.ResetFillOpacity();
 			this.ResetFillStopColor();
+			this.ResetFillStopOpacity();
 			this.ResetStrokeWidth();
 			this.ResetStrokeOpacity();
 			this.ResetStroke();
@@ -803,6 +804,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 						}
 
 						PathGradientBrush radialB = new PathGradientBrush(lpath);
+						lpath.Dispose();
 						b = radialB;
 						radialB.CenterColor = ele.fill;
 						radialB.SurroundColors = new Color[]{ele.fill_stop_color};
@@ -892,6 +894,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
                                 }
 
                                 PathGradientBrush radialB = new PathGradientBrush(lpath);
+                                lpath.Dispose();
                                 b = radialB;
                                 radialB.CenterColor = ele.fill;
                                 radialB.SurroundColors = new Color[] { ele.fill_stop_color };

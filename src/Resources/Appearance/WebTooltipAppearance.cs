@@ -247,7 +247,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			if ( ( this.font.Bold != defaultFontInfo.Bold )				||
 				 ( this.font.Italic != defaultFontInfo.Italic )			||
 				 ( this.font.Name != defaultFontInfo.Name )				||
-				 ( this.font.Names != defaultFontInfo.Names )			||
+				 ( string.Join( ",", this.font.Names ) != string.Join( ",", defaultFontInfo.Names ) )	||
 				 ( this.font.Overline != defaultFontInfo.Overline )		||
 				 ( this.font.Size != defaultFontInfo.Size )				||
 				 ( this.font.Strikeout != defaultFontInfo.Strikeout )	||
