@@ -102,6 +102,26 @@ namespace UltraChart.Tests
 		}
 
 		[Fact]
+		public void ResetsReachTheChartAsTheSettersDo()
+		{
+			StandInChart chart = new StandInChart();
+			StripLineAppearance stripLines = new StripLineAppearance();
+			stripLines.SetParentAppearance(chart.PieChart);
+			Action[] resets = { chart.ColumnChart3D.ResetNullHandling, chart.ColumnChart.ResetNullHandling, chart.HeatMapChart.ResetNullHandling,
+				chart.BarChart.ResetNullHandling, chart.BarChart3D.ResetNullHandling, chart.SplineChart.ResetSplineTension,
+				chart.SplineAreaChart.ResetSplineTension, new SplineAppearance(chart).ResetSplineTension,
+				chart.StackChart.ResetStackStyle, chart.PieChart.ResetPieThickness, chart.PieChart.ResetLabels, chart.DoughnutChart.ResetInnerRadius,
+				chart.Legend.ResetDataAssociation, chart.Data.ResetMaxValue, chart.Data.ResetMinValue, chart.ColorModel.Skin.ResetPaintElement,
+				stripLines.ResetVisible, stripLines.ResetInterval };
+			foreach (Action reset in resets)
+			{
+				int invalidates = chart.InvalidateCount;
+				reset();
+				Assert.True(chart.InvalidateCount > invalidates, reset.Method.DeclaringType.Name + "." + reset.Method.Name);
+			}
+		}
+
+		[Fact]
 		public void CompositesAttachNewSubAppearancesAndReplaceNullWithDefaults()
 		{
 			StandInChart chart = new StandInChart();
@@ -117,6 +137,14 @@ namespace UltraChart.Tests
 			chart.ColumnLineChart.Column = null;
 			Assert.Equal(0, chart.ColumnLineChart.Column.SeriesSpacing);
 			Assert.False(chart.ColumnLineChart.Column.ShouldSerialize());
+			chart.ColumnLineChart.Column.SeriesSpacing = 5;
+			chart.ColumnLineChart.Column.ResetSeriesSpacing();
+			Assert.Equal(0, chart.ColumnLineChart.Column.SeriesSpacing);
+			chart.ColumnLineChart.Column.SeriesSpacing = 5;
+			chart.ChartType = ChartType.ColumnChart;
+			chart.ColumnLineChart.ResetColumn();
+			Assert.Equal(0, chart.ColumnLineChart.Column.SeriesSpacing);
+			chart.ChartType = ChartType.ColumnLineChart;
 			chart.ColumnLineChart.LineData = null;
 			Assert.NotNull(chart.ColumnLineChart.LineData);
 
@@ -125,7 +153,7 @@ namespace UltraChart.Tests
 			scatter.ConnectWithLines = true;
 			chart.ScatterLineChart.Line = null;
 			Assert.False(chart.ScatterLineChart.Line.ShouldSerialize());
-			Assert.Equal(7, chart.InvalidateCount);
+			Assert.Equal(13, chart.InvalidateCount);
 		}
 
 		[Fact]

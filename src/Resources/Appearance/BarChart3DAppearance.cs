@@ -58,7 +58,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		}
 		public void ResetNullHandling()
 		{
-			this.nullHandling = DefaultConstants.D_NullHandler;
+			this.NullHandling = DefaultConstants.D_NullHandler;
 		}		
 		#endregion NullHandling
 

@@ -126,7 +126,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// </summary>
 		public void ResetNullHandling()
 		{
-			this.nullHandling = DefaultConstants.D_NullHandler;
+			this.NullHandling = DefaultConstants.D_NullHandler;
 		}
 		#endregion
 		#region ShouldSerialize Method
@@ -218,7 +218,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetNullHandling()
 		{
-			this.nullHandling = DefaultConstants.D_NullHandler;
+			this.NullHandling = DefaultConstants.D_NullHandler;
 		}
         #endregion
 
@@ -271,7 +271,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetSeriesSpacing()
 		{
-			this.SeriesSpacing = DefaultConstants.D_BarColumnSeriesSpacing;
+			this.SeriesSpacing = this.component != null && this.component.ChartType == ChartType.ColumnLineChart ? 0 : DefaultConstants.D_BarColumnSeriesSpacing;
 		}
 		#endregion
 		#region ChartText Property

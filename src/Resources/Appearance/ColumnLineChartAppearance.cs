@@ -174,7 +174,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		{
 			this.columnAppearance.ResetColumnSpacing();
 			this.columnAppearance.ResetNullHandling();
-			this.columnAppearance.ResetSeriesSpacing();
+			this.columnAppearance.SeriesSpacing = 0;
 		}
 		#endregion
 		#region ColumnData Property

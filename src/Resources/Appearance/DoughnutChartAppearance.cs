@@ -50,7 +50,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetInnerRadius()
 		{
-			this.innerRadius = DefaultConstants.D_DoughnutChartInnerRadius;
+			this.InnerRadius = DefaultConstants.D_DoughnutChartInnerRadius;
 		}
 
 	}

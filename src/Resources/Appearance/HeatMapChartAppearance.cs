@@ -65,7 +65,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[EditorBrowsable(EditorBrowsableState.Never)] //hides property in VB.Net
 		public void ResetNullHandling()
 		{
-			nullHandling = DefaultConstants.D_NullHandler;
+			NullHandling = DefaultConstants.D_NullHandler;
 		}
 
 		[LocalizedDescription("SR_83")]

@@ -598,7 +598,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
         [EditorBrowsable(EditorBrowsableState.Never)] //hides property in VB.Net
         public void ResetDataAssociation()
         {
-            this.chartTypeData = ChartTypeData.DefaultData;
+            this.DataAssociation = ChartTypeData.DefaultData;
         }
 		
         #endregion //DataAssociation

@@ -80,7 +80,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetLabels()
 		{
-			this.labelAppearance = new PieLabelAppearance();
+			this.Labels = new PieLabelAppearance();
 		}
 
 
@@ -431,7 +431,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetPieThickness()
 		{
-			this.pieThickness = DefaultConstants.D_PieThickness;
+			this.PieThickness = DefaultConstants.D_PieThickness;
 		}
 
 

@@ -97,7 +97,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
                 public void ResetPaintElement()
 		{
-			_PaintElement = null;
+			PaintElement = null;
 		}
 		#endregion
 

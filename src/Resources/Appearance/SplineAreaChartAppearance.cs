@@ -66,7 +66,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public void	ResetSplineTension()
 		{
-			this.splineTension = DefaultConstants.D_SplineChartSplineTension;
+			this.SplineTension = DefaultConstants.D_SplineChartSplineTension;
 		}
 
 		#endregion

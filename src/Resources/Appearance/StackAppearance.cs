@@ -64,7 +64,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public void ResetStackStyle() 
 		{
-			this.stackStyle = DefaultConstants.D_StackStyle;
+			this.StackStyle = DefaultConstants.D_StackStyle;
 		}
 		#endregion
 		#region ShouldSerialize

@@ -79,7 +79,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			/// </summary>
 			public void ResetVisible() 
 			{ 
-				visible = DefaultConstants.D_StripLineVisibility; 
+				Visible = DefaultConstants.D_StripLineVisibility; 
 			}
 
 		#endregion
@@ -114,7 +114,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			/// </summary>
 			public void ResetInterval() 
 			{
-				interval = DefaultConstants.D_StripLineInterval; 
+				Interval = DefaultConstants.D_StripLineInterval; 
 			}
 		#endregion
 		#region PE
